@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 namespace Products
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// Runs the product window whose class name is args[0], e.g. frmTouchSwitch_1D1R.
         /// </summary>
         [STAThread]
-        static void Main(string[] args)
+        public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
