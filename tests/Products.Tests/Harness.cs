@@ -42,7 +42,7 @@ namespace Products.Tests
                 try { action(); }
                 catch (Exception ex) { error = ex; }
                 timer.Dispose();
-                foreach (Form form in new List<Form>(OpenForms())) form.Dispose();
+                foreach (Form form in new List<Form>(OpenForms())) { form.Close(); form.Dispose(); }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
