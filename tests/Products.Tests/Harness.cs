@@ -41,8 +41,12 @@ namespace Products.Tests
                 timer.Start();
                 try { action(); }
                 catch (Exception ex) { error = ex; }
+                // Closing unsubscribes the windows; replies already on their way are handled
+                // before the thread ends, or the socket's thread would wait on it for ever.
+                foreach (Form form in new List<Form>(OpenForms())) form.Close();
+                Function.Delay(300);
                 timer.Dispose();
-                foreach (Form form in new List<Form>(OpenForms())) { form.Close(); form.Dispose(); }
+                foreach (Form form in new List<Form>(OpenForms())) form.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
