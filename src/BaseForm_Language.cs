@@ -20,17 +20,17 @@ namespace Products
         protected override void BaseForm_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape is handled in the base; the chords below need Ctrl, Shift and Alt held
-            // together.
+            // together. KeyCode, as Mono's KeyValue keeps the modifier bits.
             base.BaseForm_KeyDown(sender, e);
-            if (e.Control && e.Shift && e.Alt && e.KeyValue == (char)Keys.F10)
+            if (e.Control && e.Shift && e.Alt && e.KeyCode == Keys.F10)
             {
                 MessageBox.Show("Does not provide this feature!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if(e.Control && e.Shift && e.Alt && e.KeyValue == (char)Keys.F11)
+            else if(e.Control && e.Shift && e.Alt && e.KeyCode == Keys.F11)
             {
                 MessageBox.Show("Does not provide this feature!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (e.Control && e.Shift && e.Alt && e.KeyValue == (char)Keys.F12)
+            else if (e.Control && e.Shift && e.Alt && e.KeyCode == Keys.F12)
             {
                 ShowLanguageSettingsForm();
             }

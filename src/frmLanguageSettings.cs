@@ -528,7 +528,7 @@ namespace Products
             // list index, so this only round-trips when each fID equals its row position, e.g. fID
             // 2 at row 2. The grid is rebuilt below, so unsaved Default Text edits are lost when
             // the language changes.
-            Variable.language = (int)this.cboLanguage.SelectedValue;
+            Variable.language = Convert.ToInt32(this.cboLanguage.SelectedValue);
 
             this.dgvLanguage_Form.Rows.Clear();
 
