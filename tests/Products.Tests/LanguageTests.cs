@@ -24,6 +24,14 @@ namespace Products.Tests
 
         [Theory]
         [InlineData("frmTouchSwitch_1D1R")]
+        [InlineData("frmTouchSwitch_1D2R")]
+        [InlineData("frmTouchSwitch_2D1R")]
+        [InlineData("frmTouchSwitch_2R")]
+        [InlineData("frmTouchSwitch_3R")]
+        [InlineData("frmTrailClick_1D1R")]
+        [InlineData("frmTrailClick_1D2R")]
+        [InlineData("frmTrailClick_2D1R")]
+        [InlineData("frmTrailClick_2R")]
         [InlineData("frmTrailClick_3R")]
         [InlineData("frmSWave")]
         public void EveryCaptionComesFromTheDatabase(string name)
