@@ -387,7 +387,9 @@ namespace Products
 
         protected void ChangeFormSize(Size size)
         {
-            this.Size = size;
+            // Sizes are given for the design font (6 x 12); a larger system font scales them up
+            // as it scaled the controls.
+            this.Size = new Size((int)(size.Width * CurrentAutoScaleDimensions.Width / 6), (int)(size.Height * CurrentAutoScaleDimensions.Height / 12));
         }
 
         private void picProductPicture_MouseClick(object sender, MouseEventArgs e)
