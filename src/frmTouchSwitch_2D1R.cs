@@ -1112,6 +1112,9 @@ namespace Products
             Variable.udpPackage.addtional[0] = 0x01;
             Variable.udpSocket.Send();
             Function.Delay(200, false);
+            Variable.udpPackage.addtional[0] = 0x02;
+            Variable.udpSocket.Send();
+            Function.Delay(200, false);
             this.Cursor = Cursors.Default;
         }
 
@@ -1146,7 +1149,7 @@ namespace Products
             Variable.udpPackage.deviceID = Variable.deviceID;
             Variable.udpPackage.operateCode = 0xF00E;
             Variable.udpPackage.addtional = new byte[1];
-            Variable.udpPackage.addtional[0] = 0x02;
+            Variable.udpPackage.addtional[0] = 0x03;
             Variable.udpSocket.Send();
             Function.Delay(200, false);
             this.Cursor = Cursors.Default;

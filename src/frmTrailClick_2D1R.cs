@@ -989,6 +989,9 @@ namespace Products {
 			Variable.udpPackage.addtional[0] = 1;
 			Variable.udpSocket.Send();
 			Function.Delay(200);
+			Variable.udpPackage.addtional[0] = 2;
+			Variable.udpSocket.Send();
+			Function.Delay(200);
 			this.Cursor = Cursors.Default;
 		}
 
@@ -1020,7 +1023,7 @@ namespace Products {
 			Variable.udpPackage.deviceID = Variable.deviceID;
 			Variable.udpPackage.operateCode = CONST.READ_DIMMER_AND_RELAY_REMARK;
 			Variable.udpPackage.addtional = new byte[1];
-			Variable.udpPackage.addtional[0] = 2;
+			Variable.udpPackage.addtional[0] = 3;
 			Variable.udpSocket.Send();
 			Function.Delay(200);
 			this.Cursor = Cursors.Default;
