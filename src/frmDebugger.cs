@@ -25,6 +25,8 @@ namespace Products
             KeyUp += frmDebugger_KeyUp;
             FormClosing += frmDebugger_FormClosing;
             txtDebug.MouseWheel += txtDebug_MouseWheel;
+            // Mono gives every TextBox its own edit menu, which would be shown instead of cmsDebug.
+            txtDebug.ContextMenu = null;
 
             tsmClearText.Click += tsmClearText_Click;
             tsmNoAddressLimit.Click += tsmNoAddressLimit_Click;
@@ -105,7 +107,7 @@ namespace Products
         private void frmDebugger_FormClosing(object sender, FormClosingEventArgs e)
         {
             Variable.udpSocket.DataArrivalPack_Send -= udpSocket_DataArrivalPack_Send;
-            Variable.udpSocket.DataArrivalPack_Recv -= udpSocket_DataArrivalPack_Recv;
+            Variable.udpSocket.DataArrivalPack_Recv -= DataArrivalPack_Recv;
         }
 
         protected override void BaseForm_KeyDown(object sender, KeyEventArgs e)
