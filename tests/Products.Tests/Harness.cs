@@ -22,6 +22,10 @@ namespace Products.Tests
         /// "Title: message" of every message box shown during the last Run.
         /// </summary>
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>
+        /// The button the next message boxes are answered with; None closes them.
+        /// </summary>
+        public static DialogResult Answer;
         static bool isReset;
 
         public static void Run(Action action)
@@ -33,6 +37,7 @@ namespace Products.Tests
                 isReset = true;
             }
             Messages.Clear();
+            Answer = DialogResult.None;
             Exception error = null;
             Thread thread = new Thread(() =>
             {
@@ -65,7 +70,8 @@ namespace Products.Tests
                 if (form.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                    form.Close();
+                    if (Answer == DialogResult.None) form.Close();
+                    else form.DialogResult = Answer;
                 }
         }
 

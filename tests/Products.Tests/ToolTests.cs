@@ -55,6 +55,15 @@ namespace Products.Tests
                     Ui.Call(tool, "btnReadMAC_Click", null, EventArgs.Empty);
                     Ui.Wait();
                     Assert.Equal(created, current.Text);
+                    Ui.Answer = DialogResult.Yes;
+                    Ui.Call(tool, "chkSaveAndLockIt_Click", null, EventArgs.Empty);
+                    Ui.Wait(300);
+                    Assert.False(Ui.Get<ComboBox>(tool, "cboQCCode").Enabled);
+                    using (var key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", true))
+                    {
+                        Assert.Equal("True", key.OpenSubKey("Smart Home").GetValue("Is Lock").ToString());
+                        key.DeleteSubKeyTree("Smart Home");
+                    }
                 });
         }
 
