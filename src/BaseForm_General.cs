@@ -36,6 +36,9 @@ namespace Products
         #region 构造函数
         public BaseForm_General()
         {
+            // Layout stays suspended until Load, so that the controls of this class and of the
+            // product window are scaled to the font together, once (Mono scales at each level).
+            SuspendLayout();
             InitializeComponent();
 
             Load += new EventHandler(BaseForm_General_Load);
@@ -68,6 +71,7 @@ namespace Products
         #region 事件函数
         private void BaseForm_General_Load(object sender, EventArgs e)
         {
+            ResumeLayout();
             ToolTip tooltip = new ToolTip();
             tooltip.SetToolTip(picRefresh, "Refresh MAC Address && Remark && Firmware Version of current device");
             tooltip.SetToolTip(picSettings, "Go to the setting page");
