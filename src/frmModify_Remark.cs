@@ -21,6 +21,8 @@ namespace Products
 
             this.Load += new EventHandler(frmModify_Remark_Load);
             this.dgvRemark.CellValueChanged += new DataGridViewCellEventHandler(dgvRemark_CellValueChanged);
+            // Mono's editing text box does not take the column's MaxInputLength by itself.
+            this.dgvRemark.EditingControlShowing += (s, e) => ((TextBox)e.Control).MaxLength = this.colRemark.MaxInputLength;
             this.btnSave.Click += new EventHandler(btnSave_Click);
         }
 

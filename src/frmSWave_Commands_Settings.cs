@@ -2636,9 +2636,12 @@ namespace Products
                     // modify icon). That includes values written by the overlay pickers and by the
                     // sync loops above. Save looks only at this status, so any programmatic write
                     // that must not cause a resend has to happen with pain set to true, as Load
-                    // and _OnDataArrival do.
+                    // and _OnDataArrival do. The status writes are made so too: Mono raises this event
+                    // for every boxed value written, and the handler would call itself without end.
+                    this.pain = true;
                     this.dgvCommands.Rows[e.RowIndex].Cells["colStatus_Value"].Value = 1;
                     this.dgvCommands.Rows[e.RowIndex].Cells["colStatus"].Value = this.picModify.Image;
+                    this.pain = false;
                 }
             }
         }
