@@ -2373,3 +2373,21 @@ INSERT INTO t_Language_Message VALUES
 (0,'B13989C2-BFA9-47B6-9570-2C6C15F87EFF','Default Text'),
 (0,'DB489202-27E3-4AA8-9A4C-5A78E8BC5D0C','Information'),
 (0,'C492EF33-8C4E-4BA7-B492-507E4284E2BA','Saved data successfully!');
+-- Key function rows
+INSERT INTO t_KeyFunction VALUES('S-Wave', 0, 'Recall Scene'), ('S-Wave', 1, 'Recall Sequence'), ('S-Wave', 2, 'On/Off'), ('S-Wave', 3, 'No Function'), ('S-Wave', 4, 'Dimming Channel'), ('S-Wave', 5, 'All Areas Scene'), ('S-Wave', 6, 'All Channels Dimming'), ('S-Wave', 7, 'Stop On/Off'), ('S-Wave', 9, 'SMS Control'), ('S-Wave', 10, 'Panel Control'), ('S-Wave', 13, 'Play Soundtrack'), ('S-Wave', 18, 'Zone-Audio 2');
+INSERT INTO t_KeyFunction VALUES('On Off', 0, 'Off'), ('On Off', 1, 'On');
+INSERT INTO t_KeyFunction VALUES('Stop On Off', 0, 'Stop'), ('Stop On Off', 1, 'On'), ('Stop On Off', 2, 'Off');
+INSERT INTO t_KeyFunction VALUES('Valid Invalid', 0, 'Invalid'), ('Valid Invalid', 1, 'Valid');
+INSERT INTO t_KeyFunction VALUES('SMS Control', 0, 'Invalid'), ('SMS Control', 1, 'Send SMS'), ('SMS Control', 2, 'Dial Number');
+INSERT INTO t_KeyFunction VALUES('Panel Control', 0, 'Invalid'), ('Panel Control', 1, 'IR Receiver'), ('Panel Control', 2, 'Lock Key Of Panel'), ('Panel Control', 3, 'AC Power'), ('Panel Control', 4, 'AC Cooling Setpoint'), ('Panel Control', 5, 'AC FAN Speed'), ('Panel Control', 6, 'AC Mode'), ('Panel Control', 7, 'AC Heating Setpoint'), ('Panel Control', 8, 'AC Auto Setpoint'), ('Panel Control', 9, 'Ventilation Up'), ('Panel Control', 10, 'Ventilation Down'), ('Panel Control', 11, 'LCD Backlight'), ('Panel Control', 12, 'Lock AC Page'), ('Panel Control', 13, 'Curtain Open'), ('Panel Control', 14, 'Curtain Close'), ('Panel Control', 15, 'Read Temperature C'), ('Panel Control', 16, 'Read Temperature F'), ('Panel Control', 17, 'Read Humidity'), ('Panel Control', 18, 'Read Pressure'), ('Panel Control', 19, 'Dry Temperature'), ('Panel Control', 20, 'Floor Heating Power'), ('Panel Control', 21, 'Floor Heating Mode'), ('Panel Control', 22, 'Switch Page');
+INSERT INTO t_KeyFunction VALUES('AC FAN Speed', 0, 'Auto'), ('AC FAN Speed', 1, 'High'), ('AC FAN Speed', 2, 'Medium'), ('AC FAN Speed', 3, 'Low');
+INSERT INTO t_KeyFunction VALUES('AC Mode', 0, 'Cool'), ('AC Mode', 1, 'Heat'), ('AC Mode', 2, 'Fan'), ('AC Mode', 3, 'Auto'), ('AC Mode', 4, 'Dry');
+INSERT INTO t_KeyFunction VALUES('Floor Heating Mode', 1, 'Normal'), ('Floor Heating Mode', 2, 'Day'), ('Floor Heating Mode', 3, 'Night'), ('Floor Heating Mode', 4, 'Away'), ('Floor Heating Mode', 5, 'Timer');
+INSERT INTO t_KeyFunction VALUES('Security Module', 1, 'Vacation'), ('Security Module', 2, 'Away'), ('Security Module', 3, 'Night'), ('Security Module', 4, 'Day'), ('Security Module', 5, 'Disarm');
+INSERT INTO t_KeyFunction VALUES('Zone-Audio 2', 1, 'Source Control'), ('Zone-Audio 2', 2, 'Play Mode'), ('Zone-Audio 2', 3, 'Play List/Radio Channel'), ('Zone-Audio 2', 4, 'Play Control'), ('Zone-Audio 2', 5, 'Volume Control'), ('Zone-Audio 2', 6, 'General Data');
+INSERT INTO t_KeyFunction VALUES('Source Control', 1, 'SD Card'), ('Source Control', 2, 'FTP Server'), ('Source Control', 3, 'Radio'), ('Source Control', 4, 'Audio In');
+INSERT INTO t_KeyFunction VALUES('Play Mode', 1, 'Single'), ('Play Mode', 2, 'Repeat Single'), ('Play Mode', 3, 'Sequential'), ('Play Mode', 4, 'Repeat All');
+INSERT INTO t_KeyFunction VALUES('Play List/Radio Channel', 1, 'Radio Channel Up'), ('Play List/Radio Channel', 2, 'Radio Channel Down'), ('Play List/Radio Channel', 3, 'Recall Radio Channel'), ('Play List/Radio Channel', 4, 'Next'), ('Play List/Radio Channel', 5, 'Previous'), ('Play List/Radio Channel', 6, 'Play Directly');
+INSERT INTO t_KeyFunction VALUES('Play Control', 1, 'Play'), ('Play Control', 2, 'Pause'), ('Play Control', 3, 'Stop');
+INSERT INTO t_KeyFunction VALUES('Volume Control', 1, 'VOL'), ('Volume Control', 2, 'TREBLE'), ('Volume Control', 3, 'BASS');
+INSERT INTO t_KeyFunction VALUES('Reduce/Raise VOL', 1, 'Reduce VOL'), ('Reduce/Raise VOL', 2, 'Raise VOL');
