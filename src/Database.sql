@@ -2387,7 +2387,7 @@ INSERT INTO t_KeyFunction VALUES('Security Module', 1, 'Vacation'), ('Security M
 INSERT INTO t_KeyFunction VALUES('Zone-Audio 2', 1, 'Source Control'), ('Zone-Audio 2', 2, 'Play Mode'), ('Zone-Audio 2', 3, 'Play List/Radio Channel'), ('Zone-Audio 2', 4, 'Play Control'), ('Zone-Audio 2', 5, 'Volume Control'), ('Zone-Audio 2', 6, 'General Data');
 INSERT INTO t_KeyFunction VALUES('Source Control', 1, 'SD Card'), ('Source Control', 2, 'FTP Server'), ('Source Control', 3, 'Radio'), ('Source Control', 4, 'Audio In');
 INSERT INTO t_KeyFunction VALUES('Play Mode', 1, 'Single'), ('Play Mode', 2, 'Repeat Single'), ('Play Mode', 3, 'Sequential'), ('Play Mode', 4, 'Repeat All');
-INSERT INTO t_KeyFunction VALUES('Play List/Radio Channel', 1, 'Radio Channel Up'), ('Play List/Radio Channel', 2, 'Radio Channel Down'), ('Play List/Radio Channel', 3, 'Recall Radio Channel'), ('Play List/Radio Channel', 4, 'Next'), ('Play List/Radio Channel', 5, 'Previous'), ('Play List/Radio Channel', 6, 'Play Directly');
+INSERT INTO t_KeyFunction VALUES('Play List/Radio Channel', 1, 'Previous'), ('Play List/Radio Channel', 2, 'Next'), ('Play List/Radio Channel', 3, 'Set No.'), ('Play List/Radio Channel', 4, 'Read'), ('Play List/Radio Channel', 5, 'Mode'), ('Play List/Radio Channel', 6, 'Volume');
 INSERT INTO t_KeyFunction VALUES('Play Control', 1, 'Play'), ('Play Control', 2, 'Pause'), ('Play Control', 3, 'Stop');
 INSERT INTO t_KeyFunction VALUES('Volume Control', 1, 'VOL'), ('Volume Control', 2, 'TREBLE'), ('Volume Control', 3, 'BASS');
 INSERT INTO t_KeyFunction VALUES('Reduce/Raise VOL', 1, 'Reduce VOL'), ('Reduce/Raise VOL', 2, 'Raise VOL');
