@@ -22,16 +22,6 @@ namespace DeviceStandIn
         static int Relays(Device device) { int d, r; Channels(device, out d, out r); return r; }
 
         /// <summary>
-        /// Stores length bytes of the payload from start on under key, over what was there.
-        /// </summary>
-        static void Store(Request r, string key, int start, int length, byte fill)
-        {
-            byte[] value = r.Device.Get(key, length, fill);
-            System.Array.Copy(r.Payload, start, value, 0, System.Math.Min(length, r.Payload.Length - start));
-            r.Device.Set(key, value);
-        }
-
-        /// <summary>
         /// Dimmer limits: selector (0 lower, 1 higher), answered with one byte per dimmer; 0xFF, the
         /// unset value, before anything was written.
         /// </summary>

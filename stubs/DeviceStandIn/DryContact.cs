@@ -79,9 +79,7 @@ namespace DeviceStandIn
         /// </summary>
         static void Store(Request r, string key)
         {
-            byte[] value = r.Device.Get(key, 4);
-            System.Array.Copy(r.Payload, value, System.Math.Min(4, r.Payload.Length));
-            r.Device.Set(key, value);
+            Store(r, key, 0, 4, 0);
             r.Reply(OK);
         }
 

@@ -39,9 +39,7 @@ namespace DeviceStandIn
         [Op(0xA004)]
         static void SetRemark(Request r)
         {
-            byte[] remark = r.Device.Get("remark", 20, 0x20);
-            System.Array.Copy(r.Payload, remark, System.Math.Min(20, r.Payload.Length));
-            r.Device.Set("remark", remark);
+            Store(r, "remark", 0, 20, 0x20);
             r.Reply(OK);
         }
 
