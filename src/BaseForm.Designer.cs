@@ -30,6 +30,7 @@ namespace Products
             // 
             this.nyiApplication.ContextMenuStrip = this.cmsSystemMenu;
             this.nyiApplication.Icon = ((System.Drawing.Icon)(resources.GetObject("nyiApplication.Icon")));
+            this.nyiApplication.Visible = true;
             // 
             // cmsSystemMenu
             // 

@@ -157,8 +157,14 @@ namespace Products
                     deviceOnlineStru.remark = remark;
                     deviceOnlineStru.macAddress = macAddress;
 
-                    // Only the first reply from each subnet/device pair is kept. Later replies
-                    // from the same address are ignored, even if their remark or MAC differ.
+                    // A refresh's reply from the current device replaces its entry and fills the
+                    // boxes. Otherwise only the first reply from each subnet/device pair is kept.
+                    if (isReadRemark && subnetID == Variable.subnetID && deviceID == Variable.deviceID)
+                    {
+                        deviceOnline.RemoveAll(delegate(DeviceOnline o) { return o.subnetID == subnetID && o.deviceID == deviceID; });
+                        txtRemark.Text = remark;
+                        txtMACAddress.Text = macAddress;
+                    }
                     bool isInclude = false;
                     foreach (DeviceOnline deviceOnlineInfo in deviceOnline)
                         if (deviceOnlineStru.subnetID == deviceOnlineInfo.subnetID && deviceOnlineStru.deviceID == deviceOnlineInfo.deviceID)
@@ -217,7 +223,8 @@ namespace Products
 
                         DB.ExecuteNonQuery(sql, DB.ConnectType.ct_OLE);
                         // The list entry is rewritten in place so that it shows the new address.
-                        // The scan list keeps the old address for this device.
+                        // The scan list keeps the old address until a refresh reads the device
+                        // under the new one.
                         cboDeviceList.Items[cboDeviceList.SelectedIndex] = subnetID.ToString() + "-" + deviceID.ToString() + "-" + Function.GetDeviceModel(Variable.udpSocket.deviceType);
                         MessageBox.Show("Data successfully saved!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -488,8 +495,8 @@ namespace Products
                 picSettings.Cursor = Cursors.WaitCursor;
                 lblScan.Cursor = Cursors.WaitCursor;
                 // This is the same query as the scan, but sent to the current device only. Its
-                // reply goes through the same handler, which keeps any entry already listed for
-                // that address.
+                // reply goes through the same handler, which replaces the entry listed for that
+                // address and fills the Remark and MAC Address boxes.
                 Variable.udpPackage.subnetID = Variable.subnetID;
                 Variable.udpPackage.deviceID = Variable.deviceID;
                 Variable.udpPackage.operateCode = (ushort)FuncCode.FC_QUERYDEVICE;
@@ -531,7 +538,7 @@ namespace Products
 
         /// <summary>
         /// This reloads the fields from the local database and the scan list for the current
-        /// address. No packet is sent here.
+        /// address, then asks the device for its remark and MAC.
         /// </summary>
         private void picRefresh_MouseClick(object sender, MouseEventArgs e)
         {
@@ -549,6 +556,7 @@ namespace Products
                     DeviceOnline deviceOnlineInfo = deviceOnline.Find(delegate(DeviceOnline o) { return o.subnetID == Variable.subnetID && o.deviceID == Variable.deviceID; });
                     txtRemark.Text = deviceOnlineInfo.remark;
                     txtMACAddress.Text = deviceOnlineInfo.macAddress;
+                    Refresh_Remark_MACAddress();
                 }
             }
         }

@@ -34,9 +34,6 @@ namespace Products.Tests
                     Assert.Equal("13", Text(form, "txtDeviceID"));
                     Assert.Equal("TouchSwitch 1D1R", Text(form, "txtModel"));
                     Assert.Equal("02.00.08.02.00.00.01.0D", Text(form, "txtMACAddress"));
-                    Ui.Get<TextBox>(form, "txtMACAddress").Text = "";
-                    Ui.Call(form, "picRefresh_MouseClick", null, Ui.LeftClick);
-                    Assert.Equal("02.00.08.02.00.00.01.0D", Text(form, "txtMACAddress"));
                 });
         }
 
@@ -57,8 +54,16 @@ namespace Products.Tests
                     Assert.Equal("Information: Data successfully saved!", Ui.Messages.Last());
                     Assert.Equal("1-30-TouchSwitch 1D1R", Ui.Get<ComboBox>(form, "cboDeviceList").Items[0]);
                     Assert.Equal("02.00.08.02.00.00.01.0C", DB.ExecuteString("SELECT fMACAddress FROM t_DeviceInfo WHERE fSubnetID = 1 AND fDeviceID = 30", DB.ConnectType.ct_OLE));
+                    // The refresh reads the MAC again under the new address, so a second change is accepted.
+                    Ui.Call(form, "picRefresh_MouseClick", null, Ui.LeftClick);
+                    Ui.Wait();
+                    Assert.Equal("02.00.08.02.00.00.01.0C", Text(form, "txtMACAddress"));
+                    Ui.Get<TextBox>(form, "txtDeviceID").Text = "31";
+                    Ui.Call(form, "btnSave_SubnetID_DeviceID_Click", null, EventArgs.Empty);
+                    Ui.Wait();
+                    Assert.Equal("Information: Data successfully saved!", Ui.Messages.Last());
                     Ui.Call(form, "picProductPicture_MouseClick", null, Ui.LeftClick);
-                    Assert.Equal(new[] { "1-13-TouchSwitch 1D1R", "1-30-TouchSwitch 1D1R" }, Ui.Get<ComboBox>(form, "cboDeviceList").Items.Cast<string>().OrderBy(s => s).ToArray());
+                    Assert.Equal(new[] { "1-13-TouchSwitch 1D1R", "1-31-TouchSwitch 1D1R" }, Ui.Get<ComboBox>(form, "cboDeviceList").Items.Cast<string>().OrderBy(s => s).ToArray());
                 });
         }
 
@@ -92,6 +97,9 @@ namespace Products.Tests
                     Ui.Call(form, "picProductPicture_MouseClick", null, Ui.LeftClick);
                     Ui.Get<TextBox>(form, "txtDescription").Text = "Living room";
                     Ui.Call(form, "btnSave_Description_Click", null, EventArgs.Empty);
+                    Ui.Get<TextBox>(form, "txtRemark").Text = "Kitchen";
+                    Ui.Call(form, "btnSave_Remark_Click", null, EventArgs.Empty);
+                    Ui.Wait();
                 });
                 Ui.Run(() =>
                 {
@@ -100,6 +108,12 @@ namespace Products.Tests
                     Assert.Equal(new[] { "2-5-TouchSwitch 2D1R" }, list.Items.Cast<string>().ToArray());
                     list.SelectedIndex = 0;
                     Assert.Equal("Living room", Text(form, "txtDescription"));
+                    // A restored entry has no scan data: the refresh asks the device.
+                    Assert.Equal("", Text(form, "txtMACAddress"));
+                    Ui.Call(form, "picRefresh_MouseClick", null, Ui.LeftClick);
+                    Ui.Wait();
+                    Assert.Equal("02.00.08.03.00.00.02.05", Text(form, "txtMACAddress"));
+                    Assert.Equal("Kitchen", Text(form, "txtRemark"));
                 });
             }
         }
@@ -130,12 +144,13 @@ namespace Products.Tests
             Ui.Run(() =>
             {
                 var form = (BaseForm)Program.CreateWindow("frmTrailClick_1D1R");
-                bool isBack = false;
+                bool isBack = false, isInTray = false;
                 form.Shown += (s, e) =>
                 {
                     form.WindowState = FormWindowState.Minimized;
                     Ui.Wait(500);
                     Assert.False(form.ShowInTaskbar);
+                    isInTray = Ui.Get<NotifyIcon>(form, "nyiApplication").Visible;
                     Ui.Call(form, "nyiApplication_MouseClick", null, Ui.LeftClick);
                     Ui.Wait(500);
                     isBack = form.WindowState == FormWindowState.Normal;
@@ -143,6 +158,7 @@ namespace Products.Tests
                 };
                 Application.Run(form);
                 form.Dispose();
+                Assert.True(isInTray);
                 Assert.True(isBack);
             });
         }
