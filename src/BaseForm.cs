@@ -118,7 +118,8 @@ namespace Products
         private void tsmExitSystem_Click(object sender, EventArgs e)
         {
             // This ends the message loop of the current thread, closing every form on it, not only
-            // this one.
+            // this one. The tray icon is taken down first, as it is below when a window closes.
+            nyiApplication.Visible = false;
             Application.ExitThread();
         }
 
@@ -127,6 +128,9 @@ namespace Products
             // A new delegate for the same target and method compares equal, so this removes the
             // handler added in BaseInit.
             Variable.udpSocket.DataArrival -= new UDPSocket.DataArrivalEventHandler(DataArrival);
+            // Mono does not put the icon in the components container, so disposing the window
+            // leaves it shown until the finalizer, which fails once the display is closed.
+            nyiApplication.Visible = false;
         }
         #endregion
 

@@ -157,6 +157,7 @@ namespace Products.Tests
                     Ui.Call(form, "tsmExitSystem_Click", null, EventArgs.Empty);
                 };
                 Application.Run(form);
+                Assert.False(Ui.Get<NotifyIcon>(form, "nyiApplication").Visible);
                 form.Dispose();
                 Assert.True(isInTray);
                 Assert.True(isBack);

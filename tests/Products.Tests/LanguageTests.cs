@@ -106,6 +106,7 @@ namespace Products.Tests
                 Assert.True(form.Visible);
                 Ui.Call(form, "BaseForm_KeyDown", form, new KeyEventArgs(Keys.Escape));
                 Assert.True(form.IsDisposed);
+                Assert.False(Ui.Get<NotifyIcon>(form, "nyiApplication").Visible);
             });
         }
     }
