@@ -13,6 +13,15 @@ namespace Products.Tests
     /// </summary>
     public class ChannelSceneTests
     {
+        /// <summary>The ten windows with a Channel and a Scene tab, and their device types.</summary>
+        public static TheoryData<string, int> Windows = new TheoryData<string, int>
+        {
+            { "frmTouchSwitch_1D1R", 2050 }, { "frmTouchSwitch_2D1R", 2051 }, { "frmTouchSwitch_1D2R", 2052 },
+            { "frmTouchSwitch_3R", 2053 }, { "frmTouchSwitch_2R", 2054 }, { "frmTrailClick_1D1R", 2000 },
+            { "frmTrailClick_2D1R", 2001 }, { "frmTrailClick_1D2R", 2002 }, { "frmTrailClick_3R", 2003 },
+            { "frmTrailClick_2R", 2004 }
+        };
+
         static BaseForm_General Open(string window)
         {
             var form = Ui.Open<BaseForm_General>(window);
@@ -38,17 +47,7 @@ namespace Products.Tests
             Ui.Call(form, handler, null, EventArgs.Empty);
         }
 
-        [Theory]
-        [InlineData("frmTouchSwitch_1D1R", 2050)]
-        [InlineData("frmTouchSwitch_2D1R", 2051)]
-        [InlineData("frmTouchSwitch_1D2R", 2052)]
-        [InlineData("frmTouchSwitch_3R", 2053)]
-        [InlineData("frmTouchSwitch_2R", 2054)]
-        [InlineData("frmTrailClick_1D1R", 2000)]
-        [InlineData("frmTrailClick_2D1R", 2001)]
-        [InlineData("frmTrailClick_1D2R", 2002)]
-        [InlineData("frmTrailClick_3R", 2003)]
-        [InlineData("frmTrailClick_2R", 2004)]
+        [Theory, MemberData(nameof(Windows))]
         public void ChannelSettingsAreSavedAndReadBack(string window, int type)
         {
             using (new StandIn("1:12:" + type))
@@ -73,17 +72,7 @@ namespace Products.Tests
                 });
         }
 
-        [Theory]
-        [InlineData("frmTouchSwitch_1D1R", 2050)]
-        [InlineData("frmTouchSwitch_2D1R", 2051)]
-        [InlineData("frmTouchSwitch_1D2R", 2052)]
-        [InlineData("frmTouchSwitch_3R", 2053)]
-        [InlineData("frmTouchSwitch_2R", 2054)]
-        [InlineData("frmTrailClick_1D1R", 2000)]
-        [InlineData("frmTrailClick_2D1R", 2001)]
-        [InlineData("frmTrailClick_1D2R", 2002)]
-        [InlineData("frmTrailClick_3R", 2003)]
-        [InlineData("frmTrailClick_2R", 2004)]
+        [Theory, MemberData(nameof(Windows))]
         public void SceneSettingsAreSavedAndReadBack(string window, int type)
         {
             using (new StandIn("1:12:" + type))
