@@ -636,6 +636,12 @@ namespace Products
             }
             else
             {
+                Byte newSubnetID, newDeviceID;
+                if (!Byte.TryParse(txtSubnetID.Text, out newSubnetID) || !Byte.TryParse(txtDeviceID.Text, out newDeviceID))
+                {
+                    MessageBox.Show("The \"Subnet ID\" and \"Device ID\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 Variable.udpPackage.subnetID = Variable.subnetID;
                 Variable.udpPackage.deviceID = Variable.deviceID;
                 Variable.udpPackage.operateCode = (ushort)FuncCode.FC_SETUPSUBNET;
@@ -643,10 +649,10 @@ namespace Products
                 String[] strMAC = txtMACAddress.Text.Trim().Split('.');
                 for (int i = 0; i < strMAC.Length; i++)
                     Variable.udpPackage.addtional[i] = (byte)Convert.ToInt32(strMAC[i], 16);
-                // Byte.Parse accepts 0 to 255 only. Three-digit text above that, such as 300,
-                // throws.
-                Variable.udpPackage.addtional[8] = Byte.Parse(txtSubnetID.Text);
-                Variable.udpPackage.addtional[9] = Byte.Parse(txtDeviceID.Text);
+                // Byte.TryParse accepts 0 to 255 only. Three-digit text above that, such as 300,
+                // is refused with a message before the packet is built.
+                Variable.udpPackage.addtional[8] = newSubnetID;
+                Variable.udpPackage.addtional[9] = newDeviceID;
                 Variable.udpSocket.Send();
             }
         }
