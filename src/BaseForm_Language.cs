@@ -133,9 +133,9 @@ namespace Products
         /// </summary>
         private void SetControlText(ComboBox cbo)
         {
-            sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language.ToString() +
-                " AND fMessageCode IN (SELECT fMessageCode FROM t_Language_Item WHERE  fFormName = '" + SqlText(this.Name) +
-                "' AND fControlName = '" + SqlText(cbo.Name) + "'" + " ORDER BY fIndex)"; ;
+            sql = "SELECT m.fMessage FROM t_Language_Message AS m INNER JOIN t_Language_Item AS i ON m.fMessageCode = i.fMessageCode WHERE m.fLanguage = " + Variable.language.ToString() +
+                " AND i.fFormName = '" + SqlText(this.Name) +
+                "' AND i.fControlName = '" + SqlText(cbo.Name) + "'" + " ORDER BY i.fIndex"; ;
             DataTable dt = DB.ExecuteDataTable(sql, DB.ConnectType.ct_OLE);
             cbo.Items.Clear();
             if (dt.Rows.Count > 0)
