@@ -37,6 +37,11 @@ namespace Products
             btnSaveAddress.Enabled = false;
             if (txtSubnetID.Text != "" && txtDeviceID.Text != "")
             {
+                byte newSubnetID, newDeviceID;
+                if (!byte.TryParse(txtSubnetID.Text, out newSubnetID) || !byte.TryParse(txtDeviceID.Text, out newDeviceID))
+                {
+                    return;
+                }
                 Cursor = Cursors.WaitCursor;
                 Variable.udpPackage.subnetID = subnetID;
                 Variable.udpPackage.deviceID = deviceID;
@@ -44,8 +49,8 @@ namespace Products
                 Variable.udpPackage.addtional = new byte[2];
                 // The payload carries the new address as byte 0 = subnet and byte 1 = device. Each
                 // entry must lie between 0 and 255 to parse as a byte.
-                Variable.udpPackage.addtional[0] = byte.Parse(txtSubnetID.Text);
-                Variable.udpPackage.addtional[1] = byte.Parse(txtDeviceID.Text);
+                Variable.udpPackage.addtional[0] = newSubnetID;
+                Variable.udpPackage.addtional[1] = newDeviceID;
                 Variable.udpSocket.Send();
                 Cursor = Cursors.Default;
             }
