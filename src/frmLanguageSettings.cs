@@ -316,7 +316,7 @@ namespace Products
                 }
                 else if (childCtrl.GetType() == typeof(ComboBox))
                 {
-                    foreach (string item in (childCtrl as ComboBox).Items)
+                    foreach (object item in (childCtrl as ComboBox).Items)
                     {
                     }
                 }
@@ -356,7 +356,7 @@ namespace Products
                 }
                 else if (childCtrl.GetType() == typeof(ComboBox))
                 {
-                    foreach (string item in (childCtrl as ComboBox).Items)
+                    foreach (object item in (childCtrl as ComboBox).Items)
                     {
                     }
 
@@ -471,29 +471,32 @@ namespace Products
         }
 
         /// <summary>
-        /// Overwrites the caption with whatever the lookup returns, including when no translation
-        /// is stored.
+        /// Overwrites the caption with the stored translation; a control with none keeps its
+        /// caption.
         /// </summary>
         private void SetControlText(Form frm, Control ctrl)
         {
             sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language + " AND fMessageCode = (SELECT fMessageCode FROM t_Language_Form WHERE fFormName = '" + frm.Name + "' AND fControlName = '" + ctrl.Name + "')";
-            ctrl.Text = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
+            String text = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
+            if (!String.IsNullOrEmpty(text))
+            {
+                ctrl.Text = text;
+            }
         }
 
         private void SetControlText(Form frm, ComboBox cbo)
         {
             DataTable dt;
 
-            sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language + " AND fMessageCode IN (SELECT fMessageCode FROM t_Language_Item WHERE fFormName = '" + frm.Name +
-                  "' AND fControlName = '" + cbo.Name + "' ORDER BY fIndex)";
+            sql = "SELECT m.fMessage FROM t_Language_Message m INNER JOIN t_Language_Item i ON m.fMessageCode = i.fMessageCode WHERE m.fLanguage = " + Variable.language + " AND i.fFormName = '" + frm.Name +
+                  "' AND i.fControlName = '" + cbo.Name + "' ORDER BY i.fIndex";
             dt = DB.ExecuteDataTable(sql, DB.ConnectType.ct_OLE);
 
-            // Items are cleared first; if no items are stored the combo box is left empty with no
-            // selection.
-            cbo.Items.Clear();
-
+            // Items are replaced only when some are stored; otherwise the combo box keeps its own.
             if (dt.Rows.Count > 0)
             {
+                cbo.Items.Clear();
+
                 foreach (DataRow dr in dt.Rows)
                 {
                     cbo.Items.Add(dr["fMessage"].ToString());
@@ -509,7 +512,11 @@ namespace Products
         private void SetControlText(Form frm, DataGridViewColumn dgvc)
         {
             sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language + " AND fMessageCode = (SELECT fMessageCode FROM t_Language_Form WHERE fFormName = '" + frm.Name + "' AND fControlName = '" + dgvc.Name + "')";
-            dgvc.HeaderText = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
+            String text = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
+            if (!String.IsNullOrEmpty(text))
+            {
+                dgvc.HeaderText = text;
+            }
         }
 
         #region Events
@@ -618,7 +625,11 @@ namespace Products
                 // A window's title is stored under a control name equal to its form name, matching
                 // the row AddControlText(form, form) makes.
                 sql = "SELECT fMessage FROM t_Language_Message WHERE fLanguage = " + Variable.language + " AND fMessageCode = (SELECT fMessageCode FROM t_Language_Form WHERE fFormName = '" + openForm.Name.ToString() + "' AND fControlName = '" + openForm.Name.ToString() + "')";
-                openForm.Text = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
+                String title = DB.ExecuteString(sql, DB.ConnectType.ct_OLE);
+                if (!String.IsNullOrEmpty(title))
+                {
+                    openForm.Text = title;
+                }
 
                 InitLanguageText(openForm, openForm);
             }
