@@ -125,9 +125,14 @@ namespace Products
                 return;
             }
             this.txtCurrentMAC.Text = "";
-            // MaxLength 3 allows values above 255, which make byte.Parse throw.
-            Variable.udpPackage.subnetID = byte.Parse(this.txtSubnetID.Text.Trim());
-            Variable.udpPackage.deviceID = byte.Parse(this.txtDeviceID.Text.Trim());
+            // MaxLength 3 allows values above 255, which are not sent.
+            byte subnetID, deviceID;
+            if (!byte.TryParse(this.txtSubnetID.Text.Trim(), out subnetID) || !byte.TryParse(this.txtDeviceID.Text.Trim(), out deviceID))
+            {
+                return;
+            }
+            Variable.udpPackage.subnetID = subnetID;
+            Variable.udpPackage.deviceID = deviceID;
             Variable.udpPackage.operateCode = 0xF003;
             // A read request carries no payload.
             Variable.udpPackage.addtional = null;
@@ -141,8 +146,13 @@ namespace Products
                 return;
             }
             this.txtNewMAC.Text = "";
-            Variable.udpPackage.subnetID = byte.Parse(this.txtSubnetID.Text.Trim());
-            Variable.udpPackage.deviceID = byte.Parse(this.txtDeviceID.Text.Trim());
+            byte subnetID, deviceID;
+            if (!byte.TryParse(this.txtSubnetID.Text.Trim(), out subnetID) || !byte.TryParse(this.txtDeviceID.Text.Trim(), out deviceID))
+            {
+                return;
+            }
+            Variable.udpPackage.subnetID = subnetID;
+            Variable.udpPackage.deviceID = deviceID;
             Variable.udpPackage.operateCode = 0xF001;
             Variable.udpPackage.addtional = new byte[8];
             // The MAC code must be hex text of at most FF, or Convert.ToByte throws and nothing is
