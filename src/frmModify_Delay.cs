@@ -56,7 +56,7 @@ namespace Products
                 #region 0xD20D(Reset Result)
                 case 0xD20D:
 
-                    DataGridViewRow r = new DataGridViewRow();
+                    DataGridViewRow r = null;
                     foreach (DataGridViewRow row in dgvDelay.Rows)
                     {
                         // The reply carries the result in byte 0, the zero-based input in byte 1
@@ -67,6 +67,9 @@ namespace Products
                             break;
                         }
                     }
+
+                    if (r == null)
+                        break;
 
                     // 0xF8 returns the row to normal (status 0); any other result marks it as an
                     // error (status 2).
