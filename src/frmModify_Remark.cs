@@ -67,7 +67,7 @@ namespace Products
             switch (operateCode)
             {
                 case 0xD221:
-                    DataGridViewRow dr = new DataGridViewRow();
+                    DataGridViewRow dr = null;
                     foreach (DataGridViewRow d in this.dgvRemark.Rows)
                     {
                         // A reply row is found by its 0-based contact number at [1] and its type
@@ -78,6 +78,10 @@ namespace Products
                             dr = d;
                             break;
                         }
+                    }
+                    if (dr == null)
+                    {
+                        break;
                     }
                     // A first byte of 0xF8 puts the row back to unmodified. Any other value marks
                     // it failed, so the next Save resends it.
