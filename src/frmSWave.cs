@@ -102,7 +102,7 @@ namespace Products
                     // including the marker itself.
                     if (addtional[0] == 0xF8)
                     {
-                        for (int i = 0; i < addtional.Length; i++)
+                        for (int i = 0; i < lenOfAddtional; i++)
                         {
                             if (addtional[i] != 0xF8)
                             {
