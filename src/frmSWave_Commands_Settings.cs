@@ -169,7 +169,7 @@ namespace Products
         {
             // checks
             if (operateCode != 0xD21F) return;
-            DataGridViewRow selectedRow = new DataGridViewRow();
+            DataGridViewRow selectedRow = null;
             foreach (DataGridViewRow row in this.dgvCommands.Rows)
             {
                 // A reply belongs to this dialog only if its dry-contact number and state equal
@@ -182,6 +182,7 @@ namespace Products
                     break;
                 }
             }
+            if (selectedRow == null) return;
             // show status
             this.pain = true;
             // 0xF8 in the first byte puts the row back to normal (status 0). Any other value marks
@@ -1609,7 +1610,7 @@ namespace Products
                     {
                         param = "0(Intensity %)";
                     }
-                    int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter2"].Value.ToString(), out tempValue);
+                    int.TryParse(param.Substring(0, param.IndexOf("(")), out tempValue);
                     if (tempValue == -1)
                     {
                         this.dgvCommands.CurrentRow.Cells["colParameter2ID"].Value = "0";
@@ -2276,37 +2277,37 @@ namespace Products
                                 // Type 13 keeps Parameter 1 as a bare number with no label,
                                 // matching the default set in Type_ValueChanged.
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter1"].Value.ToString(), out result);
-                                if (result == -1) { result = 1; }
+                                if (result < 0 || result > 255) { result = 1; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString();
                                 this.dgvCommands.CurrentRow.Cells["colParameter1ID"].Value = result.ToString();
                                 break;
                             case 0:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter1"].Value.ToString(), out result);
-                                if (result == -1) { result = 1; }
+                                if (result < 0 || result > 255) { result = 1; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Area no.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter1ID"].Value = result.ToString();
                                 break;
                             case 1:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter1"].Value.ToString(), out result);
-                                if (result == -1) { result = 1; }
+                                if (result < 0 || result > 255) { result = 1; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Area no.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter1ID"].Value = result.ToString();
                                 break;
                             case 2:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter1"].Value.ToString(), out result);
-                                if (result == -1) { result = 1; }
+                                if (result < 0 || result > 255) { result = 1; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Switch no.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter1ID"].Value = result.ToString();
                                 break;
                             case 4:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter1"].Value.ToString(), out result);
-                                if (result == -1) { result = 1; }
+                                if (result < 0 || result > 255) { result = 1; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Channel No.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter1ID"].Value = result.ToString();
                                 break;
                             case 7:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter1"].Value.ToString(), out result);
-                                if (result == -1) { result = 1; }
+                                if (result < 0 || result > 255) { result = 1; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Switch no.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter1ID"].Value = result.ToString();
                                 break;
@@ -2331,13 +2332,13 @@ namespace Products
                                 break;
                             case 0:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter2"].Value.ToString(), out result);
-                                if (result == -1) { result = 0; }
+                                if (result < 0 || result > 255) { result = 0; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Scene no.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter2ID"].Value = result.ToString();
                                 break;
                             case 1:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter2"].Value.ToString(), out result);
-                                if (result == -1) { result = 0; }
+                                if (result < 0 || result > 255) { result = 0; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Sequence no.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter2ID"].Value = result.ToString();
                                 break;
@@ -2349,7 +2350,7 @@ namespace Products
                                 break;
                             case 9:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter2"].Value.ToString(), out result);
-                                if (result == -1) { result = 1; }
+                                if (result < 0 || result > 255) { result = 1; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(No.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter2ID"].Value = result.ToString();
                                 break;
@@ -2367,7 +2368,7 @@ namespace Products
                                     case 18:
                                     case 22:
                                         int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter2"].Value.ToString(), out result);
-                                        if (result == -1) { result = 1; }
+                                        if (result < 0 || result > 255) { result = 1; }
                                         this.dgvCommands.CurrentCell.Value = result.ToString();
                                         this.dgvCommands.CurrentRow.Cells["colParameter2ID"].Value = result.ToString();
                                         break;
@@ -2375,7 +2376,7 @@ namespace Products
                                 break;
                             case 5:
                                 int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter2"].Value.ToString(), out result);
-                                if (result == -1) { result = 0; }
+                                if (result < 0 || result > 255) { result = 0; }
                                 this.dgvCommands.CurrentCell.Value = result.ToString() + "(Scene no.)";
                                 this.dgvCommands.CurrentRow.Cells["colParameter2ID"].Value = result.ToString();
                                 break;
@@ -2385,7 +2386,7 @@ namespace Products
                                 if (parameter1ID == 6)
                                 {
                                     int.TryParse(this.dgvCommands.CurrentRow.Cells["colParameter2"].Value.ToString(), out result);
-                                    if (result == -1) { result = 1; }
+                                    if (result < 0 || result > 255) { result = 1; }
                                     this.dgvCommands.CurrentCell.Value = result.ToString();
                                     this.dgvCommands.CurrentRow.Cells["colParameter2ID"].Value = result.ToString();
                                 }
