@@ -161,7 +161,7 @@ namespace Products
             switch (modify)
             {
                 case "Scene Running Time":
-                    if (e.ColumnIndex == 2)
+                    if (e.ColumnIndex == 2 && e.RowIndex != -1)
                     {
                         this.date.Top = rect.Top + 1;
                         this.date.Left = rect.Left;
@@ -175,7 +175,9 @@ namespace Products
                         // The cell holds "mm:ss". Prefixing "00:" makes it parse as
                         // hours:minutes:seconds, so the picker's minute and second fields match
                         // the cell. Example: "02:30" parses to 00:02:30.
-                        this.date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                        // An empty cell, or one past 59:59, starts the picker at 00:00.
+                        DateTime parsedTime;
+                        this.date.Value = DateTime.TryParse("00:" + dgvScene.CurrentCell.Value.ToString(), out parsedTime) ? parsedTime : DateTime.Today;
                         this.date.ValueChanged += new EventHandler(this.date_ValueChanged);
                         // Called once directly so the cell is rewritten in the picker's
                         // zero-padded form before any change.
@@ -417,7 +419,7 @@ namespace Products
                 byte sceneNo = (byte)this.dgvScene.CurrentRow.Cells["colScene_NO"].Value;
                 byte intensity = (byte)this.nudScene_Dimmer_Intensity.Value;
                 byte onoffStatus = (byte)(this.cboScene_Relay_ONOFFStatus.SelectedIndex * 100);
-                string m_SZTime = this.dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : this.dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                string m_SZTime = string.IsNullOrEmpty(Convert.ToString(this.dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : this.dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] m_SZTimes = m_SZTime.Split(':');
                 int value = int.Parse(m_SZTimes[0]) * 60 + int.Parse(m_SZTimes[1]);
                 byte running_High = (byte)(value / 256);
@@ -449,6 +451,12 @@ namespace Products
         /// </summary>
         private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
         {
+            byte resumeSceneNO = 0;
+            if (this.cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(this.txtSceneNO.Text.Trim(), out resumeSceneNO))
+            {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             this.Cursor = Cursors.WaitCursor;
             Variable.udpPackage.subnetID = Variable.subnetID;
             Variable.udpPackage.deviceID = Variable.deviceID;
@@ -469,7 +477,7 @@ namespace Products
             {
                 Variable.udpPackage.operateCode = 0xF057;
                 Variable.udpPackage.addtional = new byte[1];
-                Variable.udpPackage.addtional[0] = byte.Parse(this.txtSceneNO.Text.Trim());
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
                 Variable.udpSocket.Send();
                 Function.Delay(200);
             }
