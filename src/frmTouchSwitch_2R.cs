@@ -153,7 +153,7 @@ namespace Products
             switch (modify)
             {
                 case "Scene Running Time":
-                    if (e.ColumnIndex == 2)
+                    if (e.ColumnIndex == 2 && e.RowIndex != -1)
                     {
                         date.Top = dateTimePickerLocation.Top + 1;
                         date.Left = dateTimePickerLocation.Left;
@@ -171,7 +171,9 @@ namespace Products
                         date.Visible = true;
                         // The cell holds "mm:ss", so prefixing "00:" parses it as
                         // hours:minutes:seconds with zero hours.
-                        date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                        // An empty cell, or one past 59:59, starts the picker at 00:00.
+                        DateTime parsedTime;
+                        date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
 
                         date.ValueChanged += date_ValueChanged;
                         // Writing the picker value straight back normalises the cell to two-digit
@@ -452,7 +454,7 @@ namespace Products
 
                 byte onoffStatus2 = (byte)(cboScene_Relay_ONOFFStatus_2.SelectedIndex * 100);
 
-                string str_Time = dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                string str_Time = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] strArray = str_Time.Split(':');
                 // Same mm:ss to two-byte conversion as the batch save. For example "01:30" gives
                 // 90 s, high 0, low 90.
@@ -483,10 +485,17 @@ namespace Products
 
         /// <summary>
         /// Index 0 sends 0xFF alone. Index 1 sends 0x01, then the scene number with operation
-        /// 61527. txtSceneNO must then hold a number from 0 to 255, or byte.Parse throws.
+        /// 61527. txtSceneNO must then hold a number from 0 to 255, or nothing is sent.
         /// </summary>
         private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
         {
+            byte sceneNO_Resume = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out sceneNO_Resume))
+            {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
             this.Cursor = Cursors.WaitCursor;
 
             Variable.udpPackage.subnetID = Variable.subnetID;
@@ -512,7 +521,7 @@ namespace Products
                 Variable.udpPackage.operateCode = 61527;
 
                 Variable.udpPackage.addtional = new byte[1];
-                Variable.udpPackage.addtional[0] = byte.Parse(txtSceneNO.Text.Trim());
+                Variable.udpPackage.addtional[0] = sceneNO_Resume;
 
                 Variable.udpSocket.Send();
 
