@@ -319,9 +319,9 @@ namespace Products
 
                 // Save Intensity and OnOffStates
                 case 9:
-                    if (addtional[0] == 0xF8)
+                    if (dgvr_Saved != null)
                     {
-                        if (dgvr_Saved != null)
+                        if (addtional[0] == 0xF8)
                         {
                             // dgvr_Saved and the cached running bytes were set by whichever save
                             // sent the code 8 request. On 0xF8 they become that row's confirmed
@@ -758,7 +758,7 @@ namespace Products
                 case "Scene Running Time":
                     // Column 2 is the running time. The single picker is laid over that cell and
                     // sized to match it.
-                    if (e.ColumnIndex == 2)
+                    if (e.ColumnIndex == 2 && e.RowIndex != -1)
                     {
                         date.Top = rect.Top + 1;
                         date.Left = rect.Left;                        
@@ -773,7 +773,9 @@ namespace Products
                         // The cell holds "mm:ss", so prefixing "00:" parses it as
                         // hours:minutes:seconds. For example, "05:00" becomes 00:05:00, which the
                         // mm:ss picker shows as 05:00.
-                        date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                        // An empty cell, or one past 59:59, starts the picker at 00:00.
+                        DateTime parsedTime;
+                        date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
                         date.ValueChanged += new EventHandler(date_ValueChanged);
                         // This is called once directly so the cell is rewritten in the picker's
                         // zero-padded form right away.
@@ -1029,7 +1031,7 @@ namespace Products
                 byte onoffStatus = (byte)(cboScene_Relay_ONOFFStatus.SelectedIndex * 100);
                 // One request carries running time, intensity and relay status together, so the
                 // row's current running time is resent unchanged. An unset cell counts as "00:00".
-                string runningTime = (dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString());
+                string runningTime = (dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null || dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString() == "" ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString());
                 string[] times = runningTime.Split(':');
                 int total = (int.Parse(times[0]) * 60) + (int.Parse(times[1]));
                 byte running_High = (byte)(total / 256);
@@ -1057,6 +1059,13 @@ namespace Products
 
         private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
         {
+            byte resumeSceneNO = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO))
+            {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
             this.Cursor = Cursors.WaitCursor;
 
             Variable.udpPackage.subnetID = Variable.subnetID;
@@ -1080,9 +1089,9 @@ namespace Products
             {                
                 Variable.udpPackage.operateCode = 61527;
                 Variable.udpPackage.addtional = new byte[1];
-                // This is only reached for index 1, where the box is editable. byte.Parse throws
-                // FormatException or OverflowException on text that is not 0–255.
-                Variable.udpPackage.addtional[0] = byte.Parse(txtSceneNO.Text.Trim());
+                // This is only reached for index 1, where the box is editable. Its text was
+                // checked to be a number from 0 to 255 before the first request was sent.
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
                 Variable.udpSocket.Send();
                 Function.Delay(200);
             }
