@@ -1946,7 +1946,7 @@ namespace Products {
             Rectangle cellRect = dgvScene.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             // Only in running-time edit mode, and only on column 2 (colScene_RunningTime), a
             // DateTimePicker is laid over the clicked cell. dgvScene_CellLeave hides it again.
-            if (modify == "Scene Running Time" && e.ColumnIndex == 2) {
+            if (modify == "Scene Running Time" && e.ColumnIndex == 2 && e.RowIndex != -1) {
                 date.Top = cellRect.Top + 1;
                 date.Left = cellRect.Left;
                 date.Height = cellRect.Height;
@@ -1959,7 +1959,9 @@ namespace Products {
                 // The cell text "mm:ss" is prefixed with "00:" so it parses as hours, minutes and
                 // seconds. For example, "05:30" becomes 00:05:30, which the mm:ss custom format
                 // shows unchanged.
-                date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                // An empty cell, or one past 59:59, starts the picker at 00:00.
+                DateTime parsedTime;
+                date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
                 date.ValueChanged += new EventHandler(date_ValueChanged);
                 date_ValueChanged(null, null);
             }
@@ -2166,7 +2168,7 @@ namespace Products {
                 byte intensity = (byte)nudScene_Dimmer_Intensity.Value;
                 byte onoffStatus1 = (byte)(cboScene_Relay_ONOFFStatus_1.SelectedIndex * 100);
                 byte onoffStatus2 = (byte)(cboScene_Relay_ONOFFStatus_2.SelectedIndex * 100);
-                string runningTimeText = dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                string runningTimeText = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] parts = runningTimeText.Split(new char[] { ':' });
                 int seconds = int.Parse(parts[0]) * 60 + int.Parse(parts[1]);
                 byte runningHigh = (byte)(seconds / 256);
@@ -2191,6 +2193,11 @@ namespace Products {
         }
 
         private void btnSave_Scene_Resume_Click(object sender, EventArgs e) {
+            byte resumeSceneNO = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO)) {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             Cursor = Cursors.WaitCursor;
             Variable.udpPackage.subnetID = Variable.subnetID;
             Variable.udpPackage.deviceID = Variable.deviceID;
@@ -2208,9 +2215,8 @@ namespace Products {
             if (cboScene_Resume.SelectedIndex == 1) {
                 Variable.udpPackage.operateCode = 61527;
                 Variable.udpPackage.addtional = new byte[1];
-                // byte.Parse throws FormatException on non-numeric text and OverflowException
-                // above 255.
-                Variable.udpPackage.addtional[0] = byte.Parse(txtSceneNO.Text.Trim());
+                // The scene number was parsed before the first packet was sent.
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
                 Variable.udpSocket.Send();
                 Function.Delay(200, false);
             }
