@@ -152,7 +152,7 @@ namespace Products {
 			Rectangle rect = dgvScene.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 			switch (modify) {
 				case "Scene Running Time":
-					if (e.ColumnIndex == 2) {
+					if (e.ColumnIndex == 2 && e.RowIndex != -1) {
 						date.Top = rect.Top + 1;
 						date.Left = rect.Left;
 						date.Height = rect.Height;
@@ -164,7 +164,9 @@ namespace Products {
 						date.Visible = true;
 						// The cell holds "mm:ss". Prefixing "00:" makes it parse as a time of day.
 						// Example: "05:30" becomes 00:05:30.
-						date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+						// An empty cell, or one past 59:59, starts the picker at 00:00.
+						DateTime parsedTime;
+						date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
 						date.ValueChanged += new EventHandler(date_ValueChanged);
 						// Writes the picker value back at once, so the cell is normalised to
 						// two-digit "mm:ss".
@@ -429,7 +431,7 @@ namespace Products {
 				// SelectedIndex 0 or 1 becomes 0 or 100, the same encoding the Tag uses.
 				byte onoffStatus = (byte)(cboScene_Relay_ONOFFStatus.SelectedIndex * 100);
 				// An empty cell counts as "00:00", which sends a running time of 0 s.
-				string time = dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+				string time = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
 				string[] minuteAndSecond = time.Split(':');
 				int runningTime = int.Parse(minuteAndSecond[0]) * 60 + int.Parse(minuteAndSecond[1]);
 				// Example: 90 s gives high 0, low 90.
@@ -459,6 +461,11 @@ namespace Products {
 		/// then the scene number in a second packet.
 		/// </summary>
 		private void btnSave_Scene_Resume_Click(object sender, EventArgs e) {
+			byte specifiedSceneNO = 0;
+			if (cboScene_Resume.SelectedIndex == 1 && !Byte.TryParse(txtSceneNO.Text.Trim(), out specifiedSceneNO)) {
+				MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
+			}
 			this.Cursor = Cursors.WaitCursor;
 			Variable.udpPackage.subnetID = Variable.subnetID;
 			Variable.udpPackage.deviceID = Variable.deviceID;
@@ -478,8 +485,8 @@ namespace Products {
 			if (cboScene_Resume.SelectedIndex == 1) {
 				Variable.udpPackage.operateCode = CONST.SET_SCENE_NO;
 				Variable.udpPackage.addtional = new byte[1];
-				// Byte.Parse throws on text that is not a number from 0 to 255.
-				Variable.udpPackage.addtional[0] = Byte.Parse(txtSceneNO.Text.Trim());
+				// The text was checked above to be a number from 0 to 255.
+				Variable.udpPackage.addtional[0] = specifiedSceneNO;
 				Variable.udpSocket.Send();
 				Function.Delay(200);
 			}
