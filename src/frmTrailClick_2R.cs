@@ -127,7 +127,7 @@ namespace Products
             {
                 case "Scene Running Time":
                     {
-                        if (e.ColumnIndex == 2)
+                        if (e.ColumnIndex == 2 && e.RowIndex != -1)
                         {
                             date.Top = rect.Top + 1;
                             date.Left = rect.Left;
@@ -141,7 +141,9 @@ namespace Products
                             date.Visible = true;
                             // The cell holds mm:ss, so "00:" is prefixed to parse it as
                             // hours:minutes:seconds. For example, "05:30" becomes 00:05:30.
-                            date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                            // An empty cell, or one past 59:59, starts the picker at 00:00.
+                            DateTime parsedTime;
+                            date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
                             date.ValueChanged += new EventHandler(date_ValueChanged);
                             // Writes the picker's value back once straight away, so the cell shows
                             // the normalised mm:ss text.
@@ -372,7 +374,7 @@ namespace Products
                 // with the row's current running-time text.
                 byte onoffStatus_1 = (byte)(cboScene_Relay_ONOFFStatus_1.SelectedIndex * 100);
                 byte onoffStatus_2 = (byte)(cboScene_Relay_ONOFFStatus_2.SelectedIndex * 100);
-                string running = dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                string running = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] running_arry = running.Split(':');
                 // Same mm:ss to seconds split as the batch save. For example, "10:00" gives 600
                 // seconds: high 2, low 88. An empty cell is treated as "00:00".
@@ -403,6 +405,12 @@ namespace Products
         {
             byte subnetID = Variable.subnetID;
             byte deviceID = Variable.deviceID;
+            byte resumeSceneNO = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO))
+            {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -430,10 +438,10 @@ namespace Products
             {
                 Variable.udpPackage.operateCode = 0xF057;
                 Variable.udpPackage.addtional = new byte[1];
-                // Runs only when a specific scene is chosen. The scene number box must hold a
-                // value from 0 to 255 or byte.Parse throws. When index 0 is selected the box shows
-                // "N/A" and is not parsed.
-                Variable.udpPackage.addtional[0] = byte.Parse(txtSceneNO.Text.Trim());
+                // Runs only when a specific scene is chosen; its number was checked to be 0 to 255
+                // before the first request. When index 0 is selected the box shows "N/A" and is
+                // not parsed.
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
                 Variable.udpSocket.Send();
 
                 Function.Delay(200, false);
