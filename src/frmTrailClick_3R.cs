@@ -192,7 +192,7 @@ namespace Products
                     case "Scene Running Time":
                         // Column 2 is colScene_RunningTime because of its position in the Designer
                         // column list.
-                        if (e.ColumnIndex == 2)
+                        if (e.ColumnIndex == 2 && e.RowIndex != -1)
                         {
                             date.Top = r.Top + 1;
                             date.Left = r.Left;
@@ -206,7 +206,9 @@ namespace Products
                             // The "00:" prefix makes the cell's mm:ss text parse with zero hours,
                             // so "05:30" becomes 00:05:30. The up-down picker then limits input to
                             // the range 00:00 to 59:59.
-                            date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                            // An empty cell, or one past 59:59, starts the picker at 00:00.
+                            DateTime parsed;
+                            date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsed) ? parsed : DateTime.Today;
                             date.ValueChanged += new EventHandler(date_ValueChanged);
                             // Calling the handler once writes the picker's value straight back, so
                             // the cell takes the zero-padded mm:ss form right away.
@@ -451,7 +453,7 @@ namespace Products
                     byte onoffStatus3 = (byte)(cboScene_Relay_ONOFFStatus_3.SelectedIndex * 100);
 
                     // An unset cell counts as "00:00", which is 0 s.
-                    string running = dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                    string running = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
 
                     string[] runningSplit = running.Split(':');
                     int runningAll = int.Parse(runningSplit[0]) * 60 + int.Parse(runningSplit[1]);
@@ -485,6 +487,12 @@ namespace Products
             /// </summary>
             private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
             {
+                byte resumeNO = 0;
+                if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeNO))
+                {
+                    MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 this.Cursor = Cursors.WaitCursor;
                 Variable.udpPackage.subnetID = Variable.subnetID;
                 Variable.udpPackage.deviceID = Variable.deviceID;
@@ -505,7 +513,7 @@ namespace Products
                 {
                     Variable.udpPackage.operateCode = 0xF057;
                     Variable.udpPackage.addtional = new byte[1];
-                    Variable.udpPackage.addtional[0] = byte.Parse(txtSceneNO.Text.Trim());
+                    Variable.udpPackage.addtional[0] = resumeNO;
                     Variable.udpSocket.Send();
                     Function.Delay(200);
                 }
