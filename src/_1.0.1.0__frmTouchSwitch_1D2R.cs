@@ -1341,6 +1341,12 @@ namespace Products
 
         private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
         {
+            byte resumeSceneNO = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO))
+            {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             this.Cursor = Cursors.WaitCursor;
 
             Variable.udpPackage.subnetID = Variable.subnetID;
@@ -1368,9 +1374,7 @@ namespace Products
             {
                 Variable.udpPackage.operateCode = 0xF057;
                 Variable.udpPackage.addtional = new byte[1];
-                // txtSceneNO must hold a whole number from 0 to 255; byte.Parse throws on anything
-                // else.
-                Variable.udpPackage.addtional[0] = byte.Parse(txtSceneNO.Text.Trim());
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
 
                 // UDP发送报文
                 Variable.udpSocket.Send();
@@ -1427,7 +1431,7 @@ namespace Products
                 byte cboONOFFStatus2 = (byte)(cboScene_Relay_ONOFFStatus_2.SelectedIndex * 100);
                 // The cell holds "mm:ss" and null counts as "00:00". Example: "05:00" gives 300 s,
                 // sent as high 1, low 44 (1 * 256 + 44 = 300).
-                string runningTime = (dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                string runningTime = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] runningTimeArr = runningTime.Split(':');
                 int runningTimeArr_Int = (int.Parse(runningTimeArr[0]) * 60 + int.Parse(runningTimeArr[1]));
                 byte txtRunningTime_High = (byte)(runningTimeArr_Int / 256);
@@ -1721,7 +1725,7 @@ namespace Products
             {
                 #region Scene runningTime
                 case "Scene Running Time":
-                    if (e.ColumnIndex == 2)
+                    if (e.ColumnIndex == 2 && e.RowIndex != -1)
                     {
                         date.Top = rect.Top + 1;
                         date.Left = rect.Left;
@@ -1732,7 +1736,9 @@ namespace Products
                         date.CustomFormat = "mm:ss";
                         date.ShowUpDown = true;
                         date.Visible = true;
-                        date.Value = System.DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                        // An empty cell, or one past 59:59, starts the picker at 00:00.
+                        DateTime parsedTime;
+                        date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
                         date.ValueChanged += new EventHandler(date_ValueChanged);
                         // Writes the picker's value into the cell straight away. That raises
                         // CellValueChanged, so the row is marked modified as soon as the cell is

@@ -148,7 +148,7 @@ namespace Products
             switch (modify)
             {
                 case "Scene Running Time":
-                    if (e.ColumnIndex == 2)
+                    if (e.ColumnIndex == 2 && e.RowIndex != -1)
                     {
                         date.Top = rect.Top + 1;
                         date.Left = rect.Left;
@@ -166,7 +166,9 @@ namespace Products
                         // Prefixing "00:" makes the cell's "mm:ss" parse as hours:minutes:seconds
                         // with hour zero. For example, "02:30" becomes 00:02:30. The cell must
                         // already hold mm:ss text from a running-time reply.
-                        date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                        // An empty cell, or one past 59:59, starts the picker at 00:00.
+                        DateTime parsedTime;
+                        date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
 
                         date.ValueChanged += new EventHandler(date_ValueChanged);
 
@@ -469,7 +471,7 @@ namespace Products
                 byte intensity1 = (byte)nudScene_Dimmer_Intensity_1.Value;
                 byte intensity2 = (byte)nudScene_Dimmer_Intensity_2.Value;
                 byte onoffStatus = (byte)(cboScene_Relay_ONOFFStatus.SelectedIndex * 100);
-                string runningTime = dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                string runningTime = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] times = runningTime.Split(':');
                 // The same mm:ss to seconds split as the running-time save. For example, "02:30"
                 // gives 150, so high 0 and low 150.
@@ -502,6 +504,12 @@ namespace Products
 
         private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
         {
+            byte resumeSceneNO = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO))
+            {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             this.Cursor = Cursors.WaitCursor;
 
             Variable.udpPackage.subnetID = Variable.subnetID;
@@ -521,12 +529,11 @@ namespace Products
             Function.Delay(200, false);
 
             // A second request carrying the scene number is sent only for a fixed scene.
-            // byte.Parse needs digits from 0 to 255 in the text box and throws otherwise.
             if (cboScene_Resume.SelectedIndex == 1)
             {
                 Variable.udpPackage.operateCode = 0xF057;
                 Variable.udpPackage.addtional = new byte[1];
-                Variable.udpPackage.addtional[0] = byte.Parse(txtSceneNO.Text.Trim());
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
                 Variable.udpSocket.Send();
                 Function.Delay(200, false);
             }
@@ -758,9 +765,9 @@ namespace Products
                     // 0xF8 in the first byte marks success. The handler updates whichever row
                     // dgvr_Saved holds when the reply arrives: it copies the running time recorded
                     // at send time into that row's Tag and clears its modified mark.
-                    if (addtional[0] == 0xF8)
+                    if (dgvr_Saved != null)
                     {
-                        if (dgvr_Saved != null)
+                        if (addtional[0] == 0xF8)
                         {
                             sceneInfo = (SceneInfo)dgvr_Saved.Tag;
                             sceneInfo.runningTime_High = running_High_Saved;

@@ -212,7 +212,7 @@ namespace Products
                 case "Scene Remark":
                     break;
                 case "Scene Running Time":
-                    if (e.ColumnIndex == 2)
+                    if (e.ColumnIndex == 2 && e.RowIndex != -1)
                     {
                         date.Top = rect.Top + 1;
                         date.Left = rect.Left;
@@ -226,9 +226,11 @@ namespace Products
                         date.ShowUpDown = true;
                         date.Visible = true;
 
-                        // The cell holds "mm:ss". Prefixing "00:" lets DateTime.Parse read it as
+                        // The cell holds "mm:ss". Prefixing "00:" lets DateTime.TryParse read it as
                         // hours:minutes:seconds, so "02:05" becomes 2 minutes 5 seconds.
-                        date.Value = DateTime.Parse("00:" + this.dgvScene.CurrentCell.Value.ToString());
+                        // An empty cell, or one past 59:59, starts the picker at 00:00.
+                        DateTime parsedTime;
+                        date.Value = DateTime.TryParse("00:" + Convert.ToString(this.dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
 
                         date.ValueChanged += new EventHandler(date_ValueChanged);
 
@@ -456,7 +458,7 @@ namespace Products
                 onoff_2 = (byte)(cboScene_Relay_ONOFFStatus_3.SelectedIndex * 100);
 
                 // A null cell counts as 00:00. "12:30" becomes 750 s, high 2 and low 238.
-                string runningTime = dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
+                string runningTime = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] time = runningTime.Split(new char[] { ':' });
                 int runningTime_Number = int.Parse(time[0]) * 60 + int.Parse(time[1]);
                 running_High = (byte)(runningTime_Number / 256);
@@ -488,6 +490,12 @@ namespace Products
         /// </summary>
         void btnSave_Scene_Resume_Click(object sender, EventArgs e)
         {
+            byte resumeSceneNO = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(this.txtSceneNO.Text.Trim(), out resumeSceneNO))
+            {
+                MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             this.Cursor = Cursors.WaitCursor;
             {
                 Variable.udpPackage.subnetID = Variable.subnetID; //SubnetId
@@ -514,8 +522,8 @@ namespace Products
             {
                 Variable.udpPackage.operateCode = 61527;
                 Variable.udpPackage.addtional = new byte[1];
-                // Throws if the box does not hold a number from 0 to 255.
-                Variable.udpPackage.addtional[0] = byte.Parse(this.txtSceneNO.Text.Trim());
+                // Checked above to be a number from 0 to 255.
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
                 Variable.udpSocket.Send();
                 Function.Delay(200);
             }
