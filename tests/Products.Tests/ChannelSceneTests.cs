@@ -99,6 +99,9 @@ namespace Products.Tests
                     Click(form, "btnSave_Scene_Intensity_ONOFFStatus_Click");
                     var resume = Ui.Get<ComboBox>(form, "cboScene_Resume");
                     resume.SelectedIndex = 1;
+                    Ui.Get<TextBox>(form, "txtSceneNO").Text = "300";
+                    Click(form, "btnSave_Scene_Resume_Click");
+                    Assert.Equal("Information: The \"Scene NO.\" must be 0 to 255!", Ui.Messages.Last());
                     Ui.Get<TextBox>(form, "txtSceneNO").Text = "5";
                     Click(form, "btnSave_Scene_Resume_Click");
                     Ui.Wait();
@@ -111,6 +114,14 @@ namespace Products.Tests
                     Assert.Equal(Enumerable.Range(0, states.Length).Select(i => 1 - i % 2), states.Select(c => c.SelectedIndex));
                     Assert.Equal(1, resume.SelectedIndex);
                     Assert.Equal("5", Ui.Get<TextBox>(form, "txtSceneNO").Text);
+
+                    // A running time whose reply was missed is saved and edited as 00:00.
+                    grid.CurrentCell = grid.Rows[1].Cells["colScene_RunningTime"];
+                    grid.CurrentCell.Value = "";
+                    Click(form, "btnSave_Scene_Intensity_ONOFFStatus_Click");
+                    Click(form, "btnModify_Scene_RunningTime_Click");
+                    Ui.Call(form, "dgvScene_CellClick", grid, new DataGridViewCellEventArgs(2, 1));
+                    Assert.Equal("00:00", grid.Rows[1].Cells["colScene_RunningTime"].Value);
                 });
         }
 

@@ -243,6 +243,8 @@ namespace Products.Tests
                         Edit(grid, 1, "colDeviceID", "30");
                         grid.CurrentCell = grid.Rows[1].Cells["colParameter2"];
                         Ui.Call(dialog, "dgvCommands_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 1));
+                        Edit(grid, 1, "colParameter2", "300");
+                        Assert.Equal("0(Scene no.)", grid.Rows[1].Cells["colParameter2"].Value);
                         Edit(grid, 1, "colParameter2", "5");
                         Ui.Call(dialog, "btnSave_Click", null, EventArgs.Empty);
                     });

@@ -48,6 +48,9 @@ namespace Products.Tests
                     Ui.Call(form, "btnSave_SubnetID_DeviceID_Click", null, EventArgs.Empty);
                     Ui.Wait(300);
                     Assert.Equal(new[] { "Information: The \"Device ID\" can not be null!" }, Ui.Messages);
+                    Ui.Get<TextBox>(form, "txtDeviceID").Text = "300";
+                    Ui.Call(form, "btnSave_SubnetID_DeviceID_Click", null, EventArgs.Empty);
+                    Assert.Equal("Information: The \"Subnet ID\" and \"Device ID\" must be 0 to 255!", Ui.Messages.Last());
                     Ui.Get<TextBox>(form, "txtDeviceID").Text = "30";
                     Ui.Call(form, "btnSave_SubnetID_DeviceID_Click", null, EventArgs.Empty);
                     Ui.Wait();

@@ -70,6 +70,8 @@ namespace Products.Tests
                     Assert.Equal(new[] { "Information: Saved data successfully!" }, Ui.Messages);
                     settings.Close();
                     Assert.Equal("Found Devices", Ui.Get<GroupBox>(form, "grpDeviceList").Text);
+                    // A list with no stored items keeps its own.
+                    Assert.Equal(2, Ui.Get<ComboBox>(form, "cboScene_Resume").Items.Count);
                     Assert.Equal("Found Devices", Ui.Get<GroupBox>(Ui.Open<Form>("frmTouchSwitch_1D1R"), "grpDeviceList").Text);
 
                     // A second language, each text marked, chosen in the settings window.
