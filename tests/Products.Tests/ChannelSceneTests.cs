@@ -7,7 +7,7 @@ using Xunit;
 namespace Products.Tests
 {
     /// <summary>
-    /// Channel (C1), Scene (C2) and Motor (C3) tabs of the TouchSwitch and TrailClick windows: what
+    /// Channel, Scene and Motor tabs of the TouchSwitch and TrailClick windows: what
     /// a window saves to the stand-in comes back on a read. The windows differ in how many dimmers
     /// and relays they show, so their controls are found by name.
     /// </summary>

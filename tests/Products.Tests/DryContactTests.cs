@@ -8,7 +8,7 @@ using Xunit;
 namespace Products.Tests
 {
     /// <summary>
-    /// Jobs D1-D8 in every product window, against the stand-in device 1-12.
+    /// The Dry Contact tab and its dialogs in every product window, against the stand-in device 1-12.
     /// </summary>
     public class DryContactTests
     {
@@ -97,7 +97,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D1_EnableIsSavedAndRead(string window)
+        public void EnableIsSavedAndRead(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
@@ -117,7 +117,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D2_ContactsAreReadOnTabEntryAndRefresh(string window)
+        public void ContactsAreReadOnTabEntryAndRefresh(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
@@ -139,7 +139,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D3_ConfirmReadsTheCommandsOfTheRange(string window)
+        public void ConfirmReadsTheCommandsOfTheRange(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
@@ -159,7 +159,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D4_TypeDialogSavesATypeThatTheReReadShows(string window)
+        public void TypeDialogSavesATypeThatTheReReadShows(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
@@ -176,7 +176,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D5_ModeDialogSavesAModeThatTheReReadShows(string window)
+        public void ModeDialogSavesAModeThatTheReReadShows(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
@@ -192,7 +192,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D6_RemarkDialogSavesARemarkThatTheReReadShows(string window)
+        public void RemarkDialogSavesARemarkThatTheReReadShows(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
@@ -209,7 +209,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D7_DelayDialogSavesADelayThatTheReReadShows(string window)
+        public void DelayDialogSavesADelayThatTheReReadShows(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
@@ -228,7 +228,7 @@ namespace Products.Tests
         }
 
         [Theory, MemberData(nameof(Windows))]
-        public void D8_CommandSettingsSaveATypeThatTheReReadShows(string window)
+        public void CommandSettingsSaveATypeThatTheReReadShows(string window)
         {
             using (new StandIn("1:12:2050"))
                 Ui.Run(() =>
