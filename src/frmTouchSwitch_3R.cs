@@ -323,7 +323,7 @@ namespace Products
                             // ASCII, padded with spaces. colScene_Remark accepts at most 20
                             // characters, which keeps the Array.Copy inside the packet. Characters
                             // outside ASCII are sent as '?'.
-                            Variable.udpPackage.addtional = new byte[(byte)22];
+                            Variable.udpPackage.addtional = new byte[22];
                             Variable.udpPackage.addtional[0] = subnet;
                             Variable.udpPackage.addtional[1] = sceneNO;
 
@@ -730,7 +730,7 @@ namespace Products
                     dgvScene.Rows[dgvScene.Rows.Count - 1].Cells["colScene_StatusValue"].Value = 0;
 
                     sceneInfo = new SceneInfo();
-                    sceneInfo.onoffStatus = new byte[(byte)3];
+                    sceneInfo.onoffStatus = new byte[3];
                     {
                         sceneInfo.sceneNO = addtional[1];
                         sceneInfo.remark = remark;

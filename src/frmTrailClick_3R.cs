@@ -235,7 +235,7 @@ namespace Products
                     if (e.RowIndex != -1 && (e.ColumnIndex == 1 || e.ColumnIndex == 2))
                     {
                         dgvScene.Rows[e.RowIndex].Cells["colScene_Status"].Value = picModify.Image;
-                        dgvScene.Rows[e.RowIndex].Cells["colScene_StatusValue"].Value = (int)1;
+                        dgvScene.Rows[e.RowIndex].Cells["colScene_StatusValue"].Value = 1;
                     }
                 }
             }
@@ -268,7 +268,7 @@ namespace Products
                     dgvr.Cells["colScene_RunningTime"].Value = ((sceneInfo.runningTime_High * 256 + sceneInfo.runningTime_Low) / 60).ToString("00") + ":" + ((sceneInfo.runningTime_High * 256 + sceneInfo.runningTime_Low) % 60).ToString("00");
 
                     dgvr.Cells["colScene_Status"].Value = picNormal.Image;
-                    dgvr.Cells["colScene_StatusValue"].Value = (int)0;
+                    dgvr.Cells["colScene_StatusValue"].Value = 0;
                 }
 
                 if (dgvScene.CurrentRow != null)
@@ -745,12 +745,12 @@ namespace Products
                                 dgvr_Saved.Tag = sceneInfo;
 
                                 dgvr_Saved.Cells["colScene_Status"].Value = picNormal.Image;
-                                dgvr_Saved.Cells["colScene_StatusValue"].Value = (int)0;
+                                dgvr_Saved.Cells["colScene_StatusValue"].Value = 0;
                             }
                             else
                             {
                                 dgvr_Saved.Cells["colScene_Status"].Value = picError.Image;
-                                dgvr_Saved.Cells["colScene_StatusValue"].Value = (int)2;
+                                dgvr_Saved.Cells["colScene_StatusValue"].Value = 2;
                             }
                         }
                         break;
@@ -781,7 +781,7 @@ namespace Products
                         dgvScene.Rows[dgvScene.Rows.Count - 1].Cells["colScene_RunningTime"].Value = "";
 
                         dgvScene.Rows[dgvScene.Rows.Count - 1].Cells["colScene_Status"].Value = picNormal.Image;
-                        dgvScene.Rows[dgvScene.Rows.Count - 1].Cells["colScene_StatusValue"].Value = (int)0;
+                        dgvScene.Rows[dgvScene.Rows.Count - 1].Cells["colScene_StatusValue"].Value = 0;
 
                         sceneInfo = new SceneInfo();
                         sceneInfo.onoffStatus = new byte[3];
@@ -807,7 +807,7 @@ namespace Products
                                 sceneInfo = (SceneInfo)dgvr.Tag;
                                 sceneInfo.remark = dgvr.Cells["colScene_Remark"].Value.ToString();
                                 dgvr.Cells["colScene_Status"].Value = picNormal.Image;
-                                dgvr.Cells["colScene_StatusValue"].Value = (int)0;
+                                dgvr.Cells["colScene_StatusValue"].Value = 0;
 
                                 dgvr.Tag = sceneInfo;
                                 break;
