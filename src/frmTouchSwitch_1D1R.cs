@@ -177,7 +177,7 @@ namespace Products
                         // the cell. Example: "02:30" parses to 00:02:30.
                         // An empty cell, or one past 59:59, starts the picker at 00:00.
                         DateTime parsedTime;
-                        this.date.Value = DateTime.TryParse("00:" + dgvScene.CurrentCell.Value.ToString(), out parsedTime) ? parsedTime : DateTime.Today;
+                        this.date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
                         this.date.ValueChanged += new EventHandler(this.date_ValueChanged);
                         // Called once directly so the cell is rewritten in the picker's
                         // zero-padded form before any change.

@@ -489,8 +489,8 @@ namespace Products
         /// </summary>
         private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
         {
-            byte sceneNO_Resume = 0;
-            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out sceneNO_Resume))
+            byte resumeSceneNO = 0;
+            if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO))
             {
                 MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -521,7 +521,7 @@ namespace Products
                 Variable.udpPackage.operateCode = 61527;
 
                 Variable.udpPackage.addtional = new byte[1];
-                Variable.udpPackage.addtional[0] = sceneNO_Resume;
+                Variable.udpPackage.addtional[0] = resumeSceneNO;
 
                 Variable.udpSocket.Send();
 

@@ -1031,7 +1031,7 @@ namespace Products
                 byte onoffStatus = (byte)(cboScene_Relay_ONOFFStatus.SelectedIndex * 100);
                 // One request carries running time, intensity and relay status together, so the
                 // row's current running time is resent unchanged. An unset cell counts as "00:00".
-                string runningTime = (dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value == null || dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString() == "" ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString());
+                string runningTime = string.IsNullOrEmpty(Convert.ToString(dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value)) ? "00:00" : dgvScene.CurrentRow.Cells["colScene_RunningTime"].Value.ToString();
                 string[] times = runningTime.Split(':');
                 int total = (int.Parse(times[0]) * 60) + (int.Parse(times[1]));
                 byte running_High = (byte)(total / 256);

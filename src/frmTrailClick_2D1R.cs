@@ -461,8 +461,8 @@ namespace Products {
 		/// then the scene number in a second packet.
 		/// </summary>
 		private void btnSave_Scene_Resume_Click(object sender, EventArgs e) {
-			byte specifiedSceneNO = 0;
-			if (cboScene_Resume.SelectedIndex == 1 && !Byte.TryParse(txtSceneNO.Text.Trim(), out specifiedSceneNO)) {
+			byte resumeSceneNO = 0;
+			if (cboScene_Resume.SelectedIndex == 1 && !Byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO)) {
 				MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
@@ -486,7 +486,7 @@ namespace Products {
 				Variable.udpPackage.operateCode = CONST.SET_SCENE_NO;
 				Variable.udpPackage.addtional = new byte[1];
 				// The text was checked above to be a number from 0 to 255.
-				Variable.udpPackage.addtional[0] = specifiedSceneNO;
+				Variable.udpPackage.addtional[0] = resumeSceneNO;
 				Variable.udpSocket.Send();
 				Function.Delay(200);
 			}

@@ -207,8 +207,8 @@ namespace Products
                             // so "05:30" becomes 00:05:30. The up-down picker then limits input to
                             // the range 00:00 to 59:59.
                             // An empty cell, or one past 59:59, starts the picker at 00:00.
-                            DateTime parsed;
-                            date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsed) ? parsed : DateTime.Today;
+                            DateTime parsedTime;
+                            date.Value = DateTime.TryParse("00:" + Convert.ToString(dgvScene.CurrentCell.Value), out parsedTime) ? parsedTime : DateTime.Today;
                             date.ValueChanged += new EventHandler(date_ValueChanged);
                             // Calling the handler once writes the picker's value straight back, so
                             // the cell takes the zero-padded mm:ss form right away.
@@ -487,8 +487,8 @@ namespace Products
             /// </summary>
             private void btnSave_Scene_Resume_Click(object sender, EventArgs e)
             {
-                byte resumeNO = 0;
-                if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeNO))
+                byte resumeSceneNO = 0;
+                if (cboScene_Resume.SelectedIndex == 1 && !byte.TryParse(txtSceneNO.Text.Trim(), out resumeSceneNO))
                 {
                     MessageBox.Show("The \"Scene NO.\" must be 0 to 255!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -513,7 +513,7 @@ namespace Products
                 {
                     Variable.udpPackage.operateCode = 0xF057;
                     Variable.udpPackage.addtional = new byte[1];
-                    Variable.udpPackage.addtional[0] = resumeNO;
+                    Variable.udpPackage.addtional[0] = resumeSceneNO;
                     Variable.udpSocket.Send();
                     Function.Delay(200);
                 }
